@@ -187,6 +187,13 @@ public class Order
     public bool ShowSignalCalendarUot { get; set; }
 
     /// <summary>
+    /// Names the join-table column of the many-to-many with FixGarage; the column lives in the join
+    /// table, not on this entity.
+    /// </summary>
+    [NotMapped]
+    public int GarageId { get; set; }
+
+    /// <summary>
     /// Accounts whose default login contract is this one; this is separate from AccountsNavigation
     /// below, which is the many-to-many link.
     /// </summary>
