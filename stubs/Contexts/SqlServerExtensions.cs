@@ -5,6 +5,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Npgsql;
+using Aldavo.Labs.Contexts.SqlServer.StandIn;
 
 namespace Aldavo.Labs.Contexts.SqlServer;
 
@@ -18,10 +19,15 @@ public static class SqlServerExtensions
     /// </summary>
     public static IServiceCollection AddSqlServer<TContext>(this IServiceCollection services, string appName, string connectionStringName)
         where TContext : DbContext
-        => services.AddDbContext<TContext>((provider, options) =>
+    {
+        // SQL Server's datetime columns hold DateTimes of any kind, as timestamps without time zone.
+        AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
+        return services.AddDbContext<TContext>((provider, options) =>
         {
             var connectionString = new NpgsqlConnectionStringBuilder(
                 provider.GetRequiredService<IConfiguration>().GetConnectionString(connectionStringName)) { ApplicationName = appName };
-            options.UseNpgsql(connectionString.ConnectionString, npgsql => npgsql.UseNetTopologySuite());
+            options.UseNpgsql(connectionString.ConnectionString, npgsql => npgsql.UseNetTopologySuite())
+                .AddInterceptors(new ExecInterceptor());
         });
+    }
 }
