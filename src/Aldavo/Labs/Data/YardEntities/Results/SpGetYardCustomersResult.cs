@@ -1,3 +1,5 @@
+#nullable disable
+
 namespace Aldavo.Labs.Data.YardEntities.Results;
 
 /// <summary>
