@@ -149,3 +149,182 @@ LANGUAGE sql STABLE AS $$
             WHERE c."StartDate"::date <= current_date AND coalesce(c."EndDate"::date, current_date) >= current_date),
            (SELECT count(DISTINCT p."VehicleID")::integer FROM "PlanningItem" p WHERE p."StartDate"::date = current_date)
 $$;
+
+-- Views of the Vw* classes. Column names are the property names, or their [Column] names. A column
+-- for which the model holds no source is NULL, or 0 (false) where the property can't be null.
+
+-- Selectors: users per contract, vehicles per current contract, services; YardIDs lists the yards' keys.
+CREATE VIEW "VwUserSelectorOption" AS
+SELECT NULL::varchar AS "FirstName", NULL::varchar AS "LastName", -- no source: users hold no names
+       u."ID", ou."OrderId" AS "OrderID",
+       false AS "Disabled", -- no source: users hold no disabled flag
+       coalesce((SELECT string_agg(y."YardId"::text, ',' ORDER BY y."YardId") FROM "UserYard" y WHERE y."UserId" = u."ID"), '') AS "YardIDs"
+FROM "User" u LEFT JOIN "OrderUser" ou ON ou."UserId" = u."ID";
+
+CREATE VIEW "VwVehicleSelectorOption" AS
+SELECT v."ID", v."Plate", v."Code", v."Disabled", v."TotalDistance", v."Model", vo."OrderID", vt."Code" AS "TypeCode",
+       c."Name" AS "Utilizer", v."MaintainerID",
+       coalesce((SELECT string_agg(y."YardId"::text, ',' ORDER BY y."YardId") FROM "VehicleYard" y WHERE y."VehicleId" = v."ID"), '') AS "YardIDs",
+       v."ResourceType"
+FROM "Vehicle" v
+LEFT JOIN "VehicleType" vt ON vt."ID" = v."VehicleTypeID"
+LEFT JOIN "Company" c ON c."ID" = v."UtilizerID"
+LEFT JOIN "VehicleOrder" vo ON vo."VehicleID" = v."ID" AND vo."DisassociationDate" IS NULL;
+
+CREATE VIEW "VwServiceSelectorOption" AS
+SELECT s."ID", s."ServiceCode", s."Description", s."OrderID",
+       coalesce((SELECT string_agg(y."YardId"::text, ',' ORDER BY y."YardId") FROM "ServiceYard" y WHERE y."ServiceId" = s."ID"), '') AS "YardIDs",
+       s."Disabled", st."SignalType", st."Bookable"
+FROM "Service" s LEFT JOIN "ServiceType" st ON st."ID" = s."ServiceTypeID";
+
+-- Compact lists: one row per vehicle, with its current contracts and its yards; one row per activity.
+CREATE VIEW "VwCompactVehicle" AS
+SELECT v."ID", v."Disabled", v."Plate", v."Code",
+       coalesce(vt."Description", '') AS "VehicleType", coalesce(vt."Code", '') AS "VehicleTypeCode",
+       v."Description", v."Owner", c."CompanyName" AS "Utilizer", v."Color", c."Code" AS "CompanyCode",
+       NULL::boolean AS "Undeletable", -- no source
+       (SELECT string_agg(DISTINCT vo."OrderID"::text, ',') FROM "VehicleOrder" vo WHERE vo."VehicleID" = v."ID" AND vo."DisassociationDate" IS NULL) AS "Orders",
+       (SELECT string_agg(y."YardId"::text, ',' ORDER BY y."YardId") FROM "VehicleYard" y WHERE y."VehicleId" = v."ID") AS "Yards",
+       (SELECT vo."OrderID" FROM "VehicleOrder" vo WHERE vo."VehicleID" = v."ID" AND vo."DisassociationDate" IS NULL
+        ORDER BY vo."AssociationDate" DESC LIMIT 1) AS "OrderID"
+FROM "Vehicle" v
+LEFT JOIN "VehicleType" vt ON vt."ID" = v."VehicleTypeID"
+LEFT JOIN "Company" c ON c."ID" = v."UtilizerID";
+
+-- Comuni lists the service's municipalities, Operatori the keys of the activity's users (users hold
+-- no names); TotalElement counts the service's bins, TotalActivityElements and ExitedElement the
+-- activity's elements, all of them and those with an outcome (Exite not 0).
+CREATE VIEW "VwCompactActivity" AS
+SELECT a."ID", a."ActivityState", a."ActivityWarning", a."Started", a."ReferenceDate", a."ExecutionDate", a."EndDate", a."Canceled",
+       s."OrderID", a."ServiceID", s."ServiceCode", s."Description" AS "ServiceDescription",
+       a."PlanningItemID", p."ExternalWorkCode", p."StartDate" AS "PlannedStartDate", p."EndDate" AS "PlannedEndtDate",
+       (SELECT string_agg(c."Name", ', ' ORDER BY c."Name") FROM "ComuniService" cs JOIN "Comuni" c ON c."Code" = cs."ComuniCode"
+        WHERE cs."ServiceId" = a."ServiceID") AS "Comuni",
+       a."VehicleID", v."Plate" AS "VehiclePlate", v."Code" AS "VehicleCode",
+       a."TrailerID", t."Plate" AS "TrailerPlate", t."Code" AS "TrailerCode",
+       (SELECT string_agg(au."UserID"::text, ',' ORDER BY au."SortOrder", au."UserID") FROM "ActivityUser" au WHERE au."ActivityID" = a."ID") AS "Operatori",
+       a."DeviceID", d."Name" AS "DeviceName", d."Tipology" AS "DeviceTipology", d."DeviceSN", a."Notes",
+       (SELECT count(*)::integer FROM "BinService" bs WHERE bs."ServiceId" = a."ServiceID") AS "TotalElement",
+       (SELECT count(*)::integer FROM "ActivityElement" e WHERE e."ActivityID" = a."ID") AS "TotalActivityElements",
+       (SELECT count(*)::integer FROM "ActivityElement" e WHERE e."ActivityID" = a."ID" AND e."Exite" <> 0) AS "ExitedElement",
+       NULL::integer AS "TotalVirtualElement", NULL::integer AS "TotalExitedVirtualElement", -- no source: no element is marked virtual
+       a."YardID"
+FROM "Activity" a
+LEFT JOIN "Service" s ON s."ID" = a."ServiceID"
+LEFT JOIN "PlanningItem" p ON p."ID" = a."PlanningItemID"
+LEFT JOIN "Vehicle" v ON v."ID" = a."VehicleID"
+LEFT JOIN "Vehicle" t ON t."ID" = a."TrailerID"
+LEFT JOIN "Device" d ON d."ID" = a."DeviceID";
+
+-- Bins: one row per bin and service, at the bin's position and its census item's address.
+CREATE VIEW "VwServiceBin" AS
+SELECT b."ID", s."ServiceCode", b."SerialNumber", b."BinTypeID", b."CensusItemID", b."Rfid",
+       ST_Y(ST_Centroid(b."Shape")) AS "Lat", ST_X(ST_Centroid(b."Shape")) AS "Lon", ci."Address", s."OrderID"
+FROM "Bin" b
+JOIN "BinService" bs ON bs."BinId" = b."ID"
+JOIN "Service" s ON s."ID" = bs."ServiceId"
+LEFT JOIN "CensusItem" ci ON ci."ID" = b."CensusItemID";
+
+-- A delivery is a bin associated to an estate. A store is a customer: the bins of each type that
+-- stand at its estates now.
+CREATE VIEW "VwBinsForStore" AS
+SELECT c."ID" AS "StoreID", c."LastName" AS "StoreName", c."City" AS "StoreCity", c."Street" AS "StoreStreet",
+       count(*)::integer AS "BinCount", b."BinTypeID"
+FROM "Customer" c
+JOIN "Estate" e ON e."CustomerID" = c."ID"
+JOIN "BinEstate" be ON be."EstateID" = e."ID" AND be."RemoveDate" IS NULL
+JOIN "Bin" b ON b."ID" = be."BinID"
+GROUP BY c."ID", b."BinTypeID";
+
+CREATE VIEW "VwDeliveredBinsByDate" AS
+SELECT row_number() OVER (ORDER BY d."DT", d."CampaignID") AS "ID", d."DT", d."CampaignID", d."Cnt"
+FROM (SELECT be."AssociationDate"::date AS "DT", t."CampaignID", count(*)::integer AS "Cnt"
+      FROM "BinEstate" be JOIN "Bin" b ON b."ID" = be."BinID" JOIN "BinTypes" t ON t."ID" = b."BinTypeID"
+      GROUP BY 1, 2) d;
+
+-- One row per estate of a campaign's customer: the bins delivered to it, and Result 1 when there is any.
+CREATE VIEW "VwDeliveryExite" AS
+SELECT NULL::uuid AS "Expr2", NULL::integer AS "Expr1", -- no source
+       (d.delivered > 0)::integer AS "Result", d."City" AS "Location", d."Destination", d."GestoCampaignID", d.delivered AS "Delivered"
+FROM (SELECT e."City", e."Destination", c."GestoCampaignID",
+             (SELECT count(*)::integer FROM "BinEstate" be WHERE be."EstateID" = e."ID") AS delivered
+      FROM "Estate" e JOIN "Customer" c ON c."ID" = e."CustomerID") d;
+
+-- Economy: budget columns as stored; final figures computed from the rows that record them.
+-- A vehicle belongs to a contract while a VehicleOrder row associates them.
+CREATE VIEW "VwEconomyAreraYearlyCost" AS
+SELECT e."OrderID", a."ID" AS "AreraID", a."Code" AS "AreraCode", a."Name" AS "AreraName", a."Description" AS "AreraDescription",
+       NULL::integer AS "UsersCosts", NULL::integer AS "VehicleCosts", -- no source: no cost is tied to an ARERA area
+       NULL::integer AS "WasteTreatmentCosts", NULL::integer AS "WasteDisposalCosts", -- no source
+       sum(e."FinalYearlyCost")::numeric::integer AS "AreraCosts"
+FROM "Arera" a LEFT JOIN "Economy.Arera" e ON e."AreraID" = a."ID"
+GROUP BY e."OrderID", a."ID";
+
+-- FinalAmount counts the deliveries of the type in the year, FirstAssociation the bins of the type
+-- first delivered in it.
+CREATE VIEW "VwEconomyBinTypesYearlyCost" AS
+SELECT e."OrderID", e."Year", e."BinTypeID", t."Code" AS "BinTypeCode", t."Consumer",
+       e."BudgetAmount", e."BudgetUnitCost", e."FinalUnitCost",
+       (SELECT count(*)::integer FROM "BinEstate" be JOIN "Bin" b ON b."ID" = be."BinID"
+        WHERE b."BinTypeID" = e."BinTypeID" AND extract(year FROM be."AssociationDate") = e."Year") AS "FinalAmount",
+       (SELECT count(*)::integer FROM "Bin" b
+        WHERE b."BinTypeID" = e."BinTypeID"
+          AND extract(year FROM (SELECT min(be."AssociationDate") FROM "BinEstate" be WHERE be."BinID" = b."ID")) = e."Year") AS "FirstAssociation"
+FROM "Economy.BinType" e JOIN "BinTypes" t ON t."ID" = e."BinTypeID";
+
+CREATE VIEW "VwEconomyFuelTypesYearlyCost" AS
+SELECT vo."OrderID", extract(year FROM f."FuelDate")::integer AS "FuelDate", f."FuelType", sum(f."Amount" * f."UnitCost") AS "FuelCosts"
+FROM "Economy.Fueling" f
+JOIN "VehicleOrder" vo ON vo."VehicleID" = f."VehicleID" AND vo."AssociationDate" <= f."FuelDate"
+                      AND (vo."DisassociationDate" IS NULL OR vo."DisassociationDate" > f."FuelDate")
+GROUP BY 1, 2, 3;
+
+CREATE VIEW "VwEconomyMaintenanceYearlyCost" AS
+SELECT m."OrderID", extract(year FROM m."ExecutionDate")::integer AS "Year",
+       CASE WHEN m."IsExtraordinary" THEN 'Extraordinary' ELSE 'Ordinary' END AS "MaintenanceType",
+       sum(coalesce(m."ManpowerCost", 0) + coalesce(m."SparepartsCost", 0) + coalesce(m."OtherCost", 0)) AS "Costs"
+FROM "Fix.Service" m
+WHERE m."OrderID" IS NOT NULL
+GROUP BY 1, 2, 3;
+
+CREATE VIEW "VwEconomyUsersYearlyCost" AS
+SELECT e."OrderID", e."Year", e."UserTypeID",
+       NULL::varchar AS "UserTypeCode", NULL::varchar AS "UserTypeDescription", -- no source: user types hold no code or description
+       e."BudgetHourlyUnitCost", e."FinalHourlyUnitCost", e."BudgetYearlyHours",
+       NULL::integer AS "FinalYearlyHours" -- no source: users hold no type
+FROM "Economy.UserType" e;
+
+-- FinalHours sums the year's activities of the type's vehicles on the contract's services; the
+-- fuel and maintenance hourly costs divide the year's fuelings and maintenance by those hours.
+CREATE VIEW "VwEconomyVehiclesYearlyCost" AS
+SELECT e."OrderID", e."Year", vt."ID" AS "VehicleTypeID", vt."Code" AS "VehicleTypeCode", vt."Description" AS "VehicleTypeDescription",
+       e."BudgetHourlyAmortizationCost", e."BudgetHourlyAdministrativeCost", e."BudgetHourlyGasCost", e."BudgetHourlyMaintenanceCost",
+       e."BudgetYearlyUseHours", e."FinalHourlyAmortizationCost", e."FinalHourlyAdministrativeCost",
+       fuel.cost / NULLIF(used.hours, 0) AS "FinalFuelHourlyCost",
+       maintenance.cost / NULLIF(used.hours, 0)::numeric AS "FinalMaintenanceHourlyCost",
+       round(used.hours)::integer AS "FinalHours"
+FROM "VehicleType" vt
+LEFT JOIN "Economy.VehicleType" e ON e."VehicleTypeID" = vt."ID"
+LEFT JOIN LATERAL (
+    SELECT (sum(extract(epoch FROM a."EndDate" - a."ExecutionDate")) / 3600)::float8 AS hours
+    FROM "Activity" a JOIN "Vehicle" v ON v."ID" = a."VehicleID" JOIN "Service" s ON s."ID" = a."ServiceID"
+    WHERE v."VehicleTypeID" = vt."ID" AND s."OrderID" = e."OrderID" AND extract(year FROM a."ExecutionDate") = e."Year") used ON true
+LEFT JOIN LATERAL (
+    SELECT sum(f."Amount" * f."UnitCost") AS cost
+    FROM "Economy.Fueling" f JOIN "Vehicle" v ON v."ID" = f."VehicleID"
+    JOIN "VehicleOrder" vo ON vo."VehicleID" = v."ID" AND vo."OrderID" = e."OrderID" AND vo."AssociationDate" <= f."FuelDate"
+                          AND (vo."DisassociationDate" IS NULL OR vo."DisassociationDate" > f."FuelDate")
+    WHERE v."VehicleTypeID" = vt."ID" AND extract(year FROM f."FuelDate") = e."Year") fuel ON true
+LEFT JOIN LATERAL (
+    SELECT sum(coalesce(m."ManpowerCost", 0) + coalesce(m."SparepartsCost", 0) + coalesce(m."OtherCost", 0)) AS cost
+    FROM "Fix.Service" m JOIN "Vehicle" v ON v."ID" = m."VehicleID"
+    WHERE v."VehicleTypeID" = vt."ID" AND m."OrderID" = e."OrderID" AND extract(year FROM m."ExecutionDate") = e."Year") maintenance ON true;
+
+-- FinalYearlyAmount is the weight delivered at the contract's yards in the year under the waste
+-- type's code.
+CREATE VIEW "VwEconomyWasteTypesYearlyCost" AS
+SELECT e."OrderID", e."Year", e."WasteTypeID", w."Code" AS "WasteTypeCode", w."Description" AS "WasteTypeDescription",
+       e."BudgetAvgTonCost", e."FinalAvgTonCost", e."BudgetYearlyAmount",
+       (SELECT sum(d."Weight") FROM "EcoDelivery" d JOIN "EcoAccess" a ON a."ID" = d."EcoAccessID" JOIN "Yard" y ON y."ID" = a."EcocentroID"
+        WHERE d."WasteType" = w."Code" AND y."OrderID" = e."OrderID" AND extract(year FROM a."AccessDate") = e."Year") AS "FinalYearlyAmount"
+FROM "Economy.WasteType" e JOIN "WasteType" w ON w."ID" = e."WasteTypeID";

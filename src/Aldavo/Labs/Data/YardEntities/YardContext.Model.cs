@@ -373,6 +373,10 @@ public partial class YardContext : DbContext
         modelBuilder.Entity<Models.ServiceCalendarDate>().HasNoKey().ToTable((string?)null);
         modelBuilder.Entity<Models.ServiceCalendarSlot>().HasNoKey().ToTable((string?)null);
 
+        // The Vw* classes are read-only views of the database, each named as its class.
+        foreach (var view in modelBuilder.Model.GetEntityTypes().Where(e => e.ClrType.Name.StartsWith("Vw")).ToList())
+            modelBuilder.Entity(view.ClrType).ToView(view.ClrType.Name);
+
         OnModelCreatingPartial(modelBuilder);
     }
 
