@@ -10,7 +10,7 @@ public class RoundTripTests
     [Fact]
     public async Task RelatedRowsSavedInOneScopeReadBackWithTheirNavigationsInAnother()
     {
-        await using var provider = await YardDatabase.CreateAsync(nameof(RelatedRowsSavedInOneScopeReadBackWithTheirNavigationsInAnother));
+        await using var provider = await YardDatabase.CreateAsync("roundtrip");
         using (var scope = provider.CreateScope())
         {
             var context = scope.ServiceProvider.GetRequiredService<YardContext>();
@@ -50,7 +50,7 @@ public class RoundTripTests
     [Fact]
     public async Task QualitySheetCategoryRowListsAreStoredAndReadBackFromTheDatabase()
     {
-        await using var provider = await YardDatabase.CreateAsync(nameof(QualitySheetCategoryRowListsAreStoredAndReadBackFromTheDatabase));
+        await using var provider = await YardDatabase.CreateAsync("qualitylists");
         using (var scope = provider.CreateScope())
         {
             var context = scope.ServiceProvider.GetRequiredService<YardContext>();

@@ -15,7 +15,7 @@ public static class YardDatabase
         var configuration = new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string?>
             {
-                ["ConnectionStrings:Yard"] = $"Host=127.0.0.1;Port=55432;Username=postgres;Database=yard_test_{name.ToLowerInvariant()}",
+                ["ConnectionStrings:Yard"] = $"Host=127.0.0.1;Port=55432;Username=postgres;Database=yard_test_{name}",
             })
             .Build();
         var provider = new ServiceCollection()
