@@ -25,10 +25,10 @@ public sealed class ProcedureFixture : IAsyncLifetime
         var order = Rows.Order("PRC");
         var today = DateTime.Today;
 
-        // Services: S1 paper, on the calendar after the day and planned on it; S2 paper, on the
+        // Services: S1 paper (a waste type with no description), on the calendar after the day and planned on it; S2 paper, on the
         // calendar before the day and planned on it with no end; S3 glass, planned on the day but
         // canceled; S4 with no waste type, planned two days later and today with a vehicle.
-        var paper = new WasteType { Description = "Paper" };
+        var paper = new WasteType();
         var glass = new WasteType { Description = "Glass" };
         var s1 = Rows.Service(order, "S1");
         s1.WasteType = paper;
@@ -65,8 +65,8 @@ public sealed class ProcedureFixture : IAsyncLifetime
             new VehicleCalendar { Vehicle = vehicles[1], Notes = "", StartDate = today.AddDays(-3) },
             new VehicleCalendar { Vehicle = vehicles[2], Notes = "", StartDate = today.AddDays(-9), EndDate = today.AddDays(-1) });
 
-        // Yard k delivers k kg in month k of 2026; yard 1 also 50 kg in February 2025, yard 2 99 kg in 2024.
-        var yards = Enumerable.Range(1, 6).Select(i => new Yard { Name = $"Yard {i}", Order = order }).ToArray();
+        // Yard k delivers k kg in month k of 2026, yard 6 has no name; yard 1 also 50 kg in February 2025, yard 2 99 kg in 2024.
+        var yards = Enumerable.Range(1, 6).Select(i => new Yard { Name = i < 6 ? $"Yard {i}" : null, Order = order }).ToArray();
         for (var k = 1; k <= 6; k++)
             context.Add(Access(yards[k - 1], new DateTime(2026, k, 10), k));
         context.AddRange(Access(yards[0], new DateTime(2025, 2, 1), 30, 20), Access(yards[1], new DateTime(2024, 5, 1), 99));
@@ -119,7 +119,7 @@ public class ProcedureTests(ProcedureFixture fixture) : IClassFixture<ProcedureF
     {
         var stats = await context.sp_DemoGetPlannedWasteTypesStats(ProcedureFixture.Day);
 
-        Assert.Equal(["Paper 2"], stats.Select(s => $"{s.Description} {s.ServiceCount}"));
+        Assert.Equal(["- 2"], stats.Select(s => $"{s.Description ?? "-"} {s.ServiceCount}"));
     }
 
     [Fact]
@@ -136,7 +136,7 @@ public class ProcedureTests(ProcedureFixture fixture) : IClassFixture<ProcedureF
     {
         var yards = (await context.sp_DemoGetTopYardsByWeight(2026)).ToList();
 
-        Assert.Equal(["Yard 6 6", "Yard 5 5", "Yard 4 4", "Yard 3 3", "Yard 2 2"], yards.Select(y => $"{y.YardName} {y.TotalWeight:0.##}"));
+        Assert.Equal(["- 6", "Yard 5 5", "Yard 4 4", "Yard 3 3", "Yard 2 2"], yards.Select(y => $"{y.YardName ?? "-"} {y.TotalWeight:0.##}"));
         Assert.Equal(fixture.YardIds[5], yards[0].YardId);
     }
 

@@ -48,6 +48,46 @@ public class RoundTripTests
     }
 
     [Fact]
+    public async Task RowsSavedWithoutTheirTextReadBackWithTheTextNull()
+    {
+        await using var provider = await YardDatabase.CreateAsync("notext");
+        using (var scope = provider.CreateScope())
+        {
+            var context = scope.ServiceProvider.GetRequiredService<YardContext>();
+            var order = Rows.Order("TXT");
+            var company = Rows.Company("TXT");
+            var equipmentType = new EquipmentType { Order = order };
+            context.AddRange(
+                new Estate { Customer = Rows.Customer(new GestoCampaign { Order = order }, "C1", "Ada", "Neri") },
+                new Street(),
+                new QualitySheetCategoryRow { QualitySheetCategory = new QualitySheetCategory { QualitySheet = new QualitySheet { Name = "Q" } } },
+                new FixActivity { Enabled = true, Group = new FixActivityGroup() },
+                new FixCard { Company = company, StartUseDate = new DateTime(2026, 1, 1), ExpirationDate = new DateTime(2027, 1, 1) },
+                new EquipmentCheck { Equipment = new Equipment { EquipmentType = equipmentType }, User = new User() },
+                new ExpiryAlert { Rule = new FixExpiryRule(), Vehicle = Rows.Vehicle(company, "TX1") });
+            await context.SaveChangesAsync();
+        }
+
+        using (var scope = provider.CreateScope())
+        {
+            var context = scope.ServiceProvider.GetRequiredService<YardContext>();
+            var estate = await context.Estates.SingleAsync();
+            var row = await context.QualitySheetCategoryRows.SingleAsync();
+            var activity = await context.FixActivities.Include(a => a.Group).SingleAsync();
+
+            Assert.Equal((null, null, null, null), (estate.CodeComune, estate.Street, estate.Notes, estate.Optional1));
+            Assert.Null((await context.Streets.SingleAsync()).CodeComune);
+            Assert.Equal((null, null), (row.Description, row.SignalOriginsList));
+            Assert.Empty(row.SignalOrigins);
+            Assert.Equal((null, null, null), (activity.Code, activity.Description, activity.Group.Description));
+            Assert.Null((await context.FixCards.SingleAsync()).Code);
+            Assert.Null((await context.EquipmentTypes.SingleAsync()).Name);
+            Assert.Null((await context.EquipmentChecks.SingleAsync()).Notes);
+            Assert.Null((await context.ExpiryAlerts.SingleAsync()).AlertMessage);
+        }
+    }
+
+    [Fact]
     public async Task QualitySheetCategoryRowListsAreStoredAndReadBackFromTheDatabase()
     {
         await using var provider = await YardDatabase.CreateAsync("qualitylists");
@@ -56,7 +96,7 @@ public class RoundTripTests
             var context = scope.ServiceProvider.GetRequiredService<YardContext>();
             context.Add(new QualitySheetCategoryRow
             {
-                Name = "Collections", Description = "",
+                Name = "Collections",
                 QualitySheetCategory = new QualitySheetCategory { Name = "Service", QualitySheet = new QualitySheet { Name = "Monthly" } },
                 SignalOrigins = [(SignalOrigin)2, (SignalOrigin)9], SignalTypes = [(SignalType)4], MissionActivityTypes = [],
                 OmitSignalUndoneReasons = [(SignalQualityUndoneReason)1, (SignalQualityUndoneReason)3], WasteTypesId = [12, 40],

@@ -26,7 +26,5 @@ public static class Rows
     public static Estate Estate(Customer customer, Comuni comune, string street, string number) => new()
     {
         Customer = customer, CodeComuneNavigation = comune, City = comune.Name, Street = street, Number = number, Address = $"{street} {number}",
-        Info = "", Subnumber = "", Locality = "", Cap = "", Prov = "", Zone = "", UserCode = "", Category = "", Notes = "",
-        Optional1 = "", Optional2 = "", Optional3 = "", MDataSource = "", ExternalCode = "", StreetCode = "",
     };
 }

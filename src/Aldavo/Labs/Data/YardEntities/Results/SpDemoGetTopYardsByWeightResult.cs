@@ -1,3 +1,4 @@
+#nullable disable
 namespace Aldavo.Labs.Data.YardEntities.Results;
 
 /// <summary>
